@@ -15,23 +15,21 @@ internal static class Program
 
         var page = MachineConnector.GetRegisteredOI("fmbf");
         page.Initialize();
-        KeyCode key;
-        foreach (var item in page.Tabs[0].items)
+        var items = page.Tabs[0].items;
+        foreach (var item in items)
         {
-            var label = item as OpLabel;
-            Console.WriteLine("{0} at {1}, {2}: {3}", item.GetType().Name, item.pos.x, item.pos.y, label != null ? label.text : item.description);
-            var checkBox = item as OpCheckBox;
-            if (checkBox != null && args.Contains("on"))
+            Console.WriteLine("{0} at {1}, {2}: {3}", item.GetType().Name, item.pos.x, item.pos.y, (item as OpLabel)?.text ?? item.description);
+        }
+        if (args.Contains("on"))
+        {
+            items.OfType<OpCheckBox>().Single().configurable.Value = true;
+        }
+        KeyCode key;
+        foreach (var arg in args)
+        {
+            if (Enum.TryParse(arg, out key))
             {
-                checkBox.configurable.Value = true;
-            }
-            var keyBinder = item as OpKeyBinder;
-            foreach (var arg in args)
-            {
-                if (keyBinder != null && Enum.TryParse(arg, out key))
-                {
-                    keyBinder.configurable.Value = key;
-                }
+                items.OfType<OpKeyBinder>().Single().configurable.Value = key;
             }
         }
 

@@ -8,7 +8,6 @@ namespace BepInEx
     {
     }
 
-    [AttributeUsage(AttributeTargets.Class)]
     public class BepInPlugin : Attribute
     {
         public BepInPlugin(string GUID, string Name, string Version)

@@ -71,13 +71,11 @@ namespace Menu.Remix.MixedUI
 
     public class OpKeyBinder : UIelement
     {
-        public Vector2 size;
         public Configurable<KeyCode> configurable;
 
         public OpKeyBinder(Configurable<KeyCode> config, Vector2 pos, Vector2 size, bool collisionCheck)
         {
             this.pos = pos;
-            this.size = size;
             configurable = config;
         }
     }
